@@ -1,0 +1,21 @@
+/// <summary>
+/// Enum that represents month values
+/// </summary>
+public enum AdMonth 
+{
+	/// <summary>
+	/// Values are zero-based, so January is 0 and December is 11.
+	/// </summary>
+	JANUARY = 0,
+	FEBRUARY = 1,
+	MARCH = 2,
+	APRIL = 3,
+	MAY = 4,
+	JUNE = 5,
+	JULY = 6,
+	AUGUST = 7,
+	SEPTEMBER = 8,
+	OCTOBER = 9,
+	NOVEMBER = 10,
+	DECEMBER = 11
+}
