@@ -240,7 +240,7 @@ public class mains : MonoBehaviour
 		zadanie.zadanieujedano = false;
 
 		//время показа выражения на пьедестале
-		init.howlongtoshowped = PlayerPrefs.GetFloat("holong1");
+		init.howlongtoshowped = PlayerPrefs.GetFloat("holong1", 2.0f);
 		//сюда кол-во ошибок можно засунуть
 		init.neoshibok = 5;
 		init.level1roundbil = 0;
