@@ -255,7 +255,7 @@ public class lvl2script : MonoBehaviour {
 		
 		// Reads the display time saved by the harder-retry button. That value is written just
 		// before this scene is reloaded, so it must be read here in Start.
-		init.howlongtoshowped2=PlayerPrefs.GetFloat("holong2");
+		init.howlongtoshowped2=PlayerPrefs.GetFloat("holong2", 2.0f);
 
 		// Five lives and round index 0. Both are static fields on init, so they must be reset here
 		// or values from a previous load would carry over.
