@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -38,5 +39,34 @@ static class Play
     Do("wait 1");
     Do("click playbutton");
     Until(() => Text("ochkipan").StartsWith("РАУНД"), 5);
+  }
+
+  /// <summary>
+  /// Waits for a pedestal (1 to 4) that shows a word or expression, still unanswered, that fits the task or
+  /// not, at a moment when none is about to time out; pedestal(i) tells of pedestal i. While it waits for
+  /// one that does not fit, it taps those that do, as a player would, so that no life is lost meanwhile.
+  /// </summary>
+  public static int WaitForShown(Func<int, (bool busy, bool ready, bool fits, float shownFor)> pedestal, Func<float> window, bool fitting)
+  {
+    var found = 0;
+    Until(() =>
+    {
+      var all = Enumerable.Range(1, 4).Select(pedestal).ToArray();
+      if (all.Any(p => p.busy && p.shownFor > window() - 0.1f))
+        return false;
+      found = Array.FindIndex(all, p => p.busy && p.ready && p.fits == fitting) + 1;
+      var fits = Array.FindIndex(all, p => p.busy && p.ready && p.fits) + 1;
+      if (found == 0 && fits > 0)
+        Do("click box" + fits);
+      return found > 0;
+    }, 30);
+    return found;
+  }
+
+  /// <summary>One mark is shown for each life lost.</summary>
+  public static void AssertMarks(int lives)
+  {
+    for (var i = 1; i <= 5; i++)
+      Assert.Equal(i <= 5 - lives, Get("questioneg" + i).GetComponent<MeshRenderer>().enabled);
   }
 }
