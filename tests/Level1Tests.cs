@@ -26,8 +26,6 @@ public class Level1Tests
     return (p.isbusy, p.pedal_state.ready, Fits(p), p.timeforshowped);
   }, () => init.howlongtoshowped * game.zadanie.nackoksnisitvremya, fitting);
 
-  private static Light Light(int i) => Play.Get("light" + i).GetComponent<Light>();
-
   [Fact]
   public void ARoundScoresClicksOnTheExpressions()
   {
@@ -40,19 +38,7 @@ public class Level1Tests
     Assert.True(Play.Get("timeractive").activeSelf);
     Assert.InRange(int.Parse(Play.Text("timeforraund")), 55, 59);
 
-    var box = WaitForShown(true);
-    var lives = init.neoshibok;
-    Play.Do("click box" + box);
-    Assert.Equal((40f, Color.green), (Light(box).intensity, Light(box).color));
-    Assert.Equal(lives, init.neoshibok);
-
-    box = WaitForShown(false);
-    lives = init.neoshibok;
-    Play.Do("click box" + box);
-    Assert.Equal((40f, Color.red), (Light(box).intensity, Light(box).color));
-    Assert.Equal(lives - 1, init.neoshibok);
-    Play.Do("wait 0.02");
-    Play.AssertMarks(init.neoshibok);
+    Play.AssertClicksScore(WaitForShown);
   }
 
   [Fact]
@@ -67,12 +53,12 @@ public class Level1Tests
     Play.Until(() => Pedestal(box).isbusy, 1);
     Play.Do("wait 0.1");
     Assert.True(Pedestal(box).pedal_state.ready);
-    Assert.Equal(0, Light(box).intensity);
+    Assert.Equal(0, Play.Light(box).intensity);
 
     box = WaitForShown(true);
     lives = init.neoshibok;
     Play.Until(() => !Pedestal(box).isbusy, 5);
-    Assert.Equal((40f, Color.red), (Light(box).intensity, Light(box).color));
+    Assert.Equal((40f, Color.red), (Play.Light(box).intensity, Play.Light(box).color));
     Assert.True(init.neoshibok < lives);
     Assert.NotNull(Play.Get("propushtext(Clone)"));
   }

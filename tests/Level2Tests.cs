@@ -23,8 +23,6 @@ public class Level2Tests
     return (p.isbusy, p.pedal_state.ready, !p.pedal_state.iscorrectword, p.timeforshowped);
   }, () => init.howlongtoshowped2 * game.zadanie.nackoksnisitvremya, misspelt);
 
-  private static Light Light(int i) => Play.Get("light" + i).GetComponent<Light>();
-
   // The pairs of the script's own word list n, read through the script's own lookup.
   private HashSet<(string, string)> WordList(int n)
   {
@@ -54,19 +52,7 @@ public class Level2Tests
     Assert.Equal("РАУНД 1", Play.Text("ochkipan"));
     Assert.InRange(int.Parse(Play.Text("timeforraund")), 55, 59);
 
-    var box = WaitForShown(true);
-    var lives = init.neoshibok;
-    Play.Do("click box" + box);
-    Assert.Equal((40f, Color.green), (Light(box).intensity, Light(box).color));
-    Assert.Equal(lives, init.neoshibok);
-
-    box = WaitForShown(false);
-    lives = init.neoshibok;
-    Play.Do("click box" + box);
-    Assert.Equal((40f, Color.red), (Light(box).intensity, Light(box).color));
-    Assert.Equal(lives - 1, init.neoshibok);
-    Play.Do("wait 0.02");
-    Play.AssertMarks(init.neoshibok);
+    Play.AssertClicksScore(WaitForShown);
   }
 
   [Fact]
@@ -77,7 +63,7 @@ public class Level2Tests
     var box = WaitForShown(true);
     var lives = init.neoshibok;
     Play.Until(() => !Pedestal(box).isbusy, 5);
-    Assert.Equal((40f, Color.red), (Light(box).intensity, Light(box).color));
+    Assert.Equal((40f, Color.red), (Play.Light(box).intensity, Play.Light(box).color));
     Assert.True(init.neoshibok < lives);
     Assert.Equal(Pedestal(box).pedal_state.slova.goodword, Play.Text("vernoslovo(Clone)"));
   }

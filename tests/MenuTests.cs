@@ -37,6 +37,13 @@ public class MenuTests
     Assert.Equal("main menu", Engine.scene);
   }
 
+  // The level choice again, as the scripts open it, in the same run.
+  private static void Reopen()
+  {
+    Application.LoadLevel("levelchoise");
+    Play.Do("wait 0.02");
+  }
+
   [Fact]
   public void LevelChoiceOpensTheIntroductionOnceThenTheLevel()
   {
@@ -52,8 +59,7 @@ public class MenuTests
     Assert.True(init.perviiobyasnen);
     Assert.False(init.vtoroyobyasnen);
 
-    Application.LoadLevel("levelchoise");
-    Play.Do("wait 0.02");
+    Reopen();
     Assert.True(Play.Get("lvl1eshe").activeSelf);
     Assert.False(Play.Get("lvl2eshe").activeSelf);
     Play.Do("click level2");
@@ -61,29 +67,24 @@ public class MenuTests
     Assert.False(init.perviiobyasnen);
     Assert.True(init.vtoroyobyasnen);
 
-    Application.LoadLevel("levelchoise");
-    Play.Do("wait 0.02");
+    Reopen();
     Assert.True(Play.Get("lvl2eshe").activeSelf);
     Play.Do("click level1");
     Assert.Equal("level 1", Engine.scene);
     Assert.True(init.perviiobyasnen);
 
-    Application.LoadLevel("levelchoise");
-    Play.Do("wait 0.02");
+    Reopen();
     Play.Do("click level2");
     Assert.Equal("level 2", Engine.scene);
 
-    Application.LoadLevel("levelchoise");
-    Play.Do("wait 0.02");
+    Reopen();
     Play.Do("click lvl2eshe");
     Assert.Equal("level 2 descr", Engine.scene);
-    Application.LoadLevel("levelchoise");
-    Play.Do("wait 0.02");
+    Reopen();
     Play.Do("click lvl1eshe");
     Assert.Equal("level 1 descr", Engine.scene);
 
-    Application.LoadLevel("levelchoise");
-    Play.Do("wait 0.02");
+    Reopen();
     Play.Do("click nazad");
     Assert.Equal("main menu", Engine.scene);
   }

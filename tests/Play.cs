@@ -69,4 +69,27 @@ static class Play
     for (var i = 1; i <= 5; i++)
       Assert.Equal(i <= 5 - lives, Get("questioneg" + i).GetComponent<MeshRenderer>().enabled);
   }
+
+  public static Light Light(int box) => Get("light" + box).GetComponent<Light>();
+
+  /// <summary>
+  /// A click on a shown pedestal that fits the task lights it green and costs nothing; a click on one that
+  /// does not lights it red and costs a life, and a mark more shows. waitForShown(fitting) finds one.
+  /// </summary>
+  public static void AssertClicksScore(Func<bool, int> waitForShown)
+  {
+    var box = waitForShown(true);
+    var lives = init.neoshibok;
+    Do("click box" + box);
+    Assert.Equal((40f, Color.green), (Light(box).intensity, Light(box).color));
+    Assert.Equal(lives, init.neoshibok);
+
+    box = waitForShown(false);
+    lives = init.neoshibok;
+    Do("click box" + box);
+    Assert.Equal((40f, Color.red), (Light(box).intensity, Light(box).color));
+    Assert.Equal(lives - 1, init.neoshibok);
+    Do("wait 0.02");
+    AssertMarks(init.neoshibok);
+  }
 }
