@@ -24,7 +24,7 @@ public static class Host
     ["level 2"] = new[] { typeof(lvl2script) },
   };
 
-  // What the scripts ask of their objects; a Light, Animation or AudioSource field adds its own type.
+  // What the scripts ask of their objects; a Light or Animation field adds its own type.
   private static readonly Type[] Parts =
   {
     typeof(Collider), typeof(AudioSource), typeof(TextMesh), typeof(MeshRenderer), typeof(Animator),

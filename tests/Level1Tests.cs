@@ -48,7 +48,6 @@ public class Level1Tests
     Play.StartRound();
     var box = 0;
     Play.Until(() => (box = Enumerable.Range(1, 4).FirstOrDefault(i => !Pedestal(i).isbusy && Pedestal(i).waitforrotation is > 0 and < 0.4f)) > 0, 10);
-    var lives = init.neoshibok;
     Play.Do("click box" + box);
     Play.Until(() => Pedestal(box).isbusy, 1);
     Play.Do("wait 0.1");
@@ -56,7 +55,7 @@ public class Level1Tests
     Assert.Equal(0, Play.Light(box).intensity);
 
     box = WaitForShown(true);
-    lives = init.neoshibok;
+    var lives = init.neoshibok;
     Play.Until(() => !Pedestal(box).isbusy, 5);
     Assert.Equal((40f, Color.red), (Play.Light(box).intensity, Play.Light(box).color));
     Assert.True(init.neoshibok < lives);
