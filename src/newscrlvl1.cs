@@ -65,8 +65,7 @@ prikosn1.gameObject.SetActive(false);
 	void Update () {
     currtiming+=Time.deltaTime;
 
-        // Update starts this coroutine every frame until ins1 is set, so several copies run at
-        // once while instr1 rises.
+        // Setting ins1 as movingi1 starts keeps Update from starting another copy.
         if(currtiming>1 && ins1==false)
         {
         instr1.gameObject.SetActive(true);
@@ -74,9 +73,10 @@ prikosn1.gameObject.SetActive(false);
         instr1.GetComponent<UnityEngine.UI.Text>().fontSize=17;
         
         StartCoroutine(movingi1(instr1,163));
+        ins1=true;
         }
-        // Needs both ins1 and ins2; movingi2 clears ins2 once instr2 has risen, which stops
-        // further starts.
+        // Needs both ins1 and ins2; ins2 is cleared as movingi2 starts, which stops further
+        // starts.
         if(currtiming>2 && ins1==true && ins2==true)
         {
         instr2.gameObject.SetActive(true);
@@ -84,15 +84,16 @@ prikosn1.gameObject.SetActive(false);
         instr2.GetComponent<UnityEngine.UI.Text>().fontSize=17;
 
         StartCoroutine(movingi2(instr2,90));
+        ins2=false;
         }
-        // startto3 stays true until movingi3 ends, so a new movingi3 starts each frame during that
-        // time.
+        // Each startto flag is cleared as its step starts, so each step starts once.
         if(currtiming>3 && startto3==true)
         {
         instr3.gameObject.SetActive(true);
           instr3.GetComponent<UnityEngine.UI.Text>().lineSpacing=1.2f;
         instr3.GetComponent<UnityEngine.UI.Text>().fontSize=17;
         StartCoroutine(movingi3());
+        startto3=false;
         }
         if(currtiming>3 && startto4==true)
         {
@@ -100,6 +101,7 @@ prikosn1.gameObject.SetActive(false);
           instr4.GetComponent<UnityEngine.UI.Text>().lineSpacing=1.2f;
         instr4.GetComponent<UnityEngine.UI.Text>().fontSize=17;
         StartCoroutine(movingi4());
+        startto4=false;
         }
         if(currtiming>3 && startto5==true)
         {
@@ -107,6 +109,7 @@ prikosn1.gameObject.SetActive(false);
           instr5.GetComponent<UnityEngine.UI.Text>().lineSpacing=1.2f;
         instr5.GetComponent<UnityEngine.UI.Text>().fontSize=17;
         StartCoroutine(movingi5());
+        startto5=false;
         }
 // Taps are only read after the last instruction has finished and set startto6.
 if(currtiming>2 && startto6==true)
@@ -162,8 +165,6 @@ prikosn1.gameObject.SetActive(true);
            yield return new WaitForSeconds(0.051f); 
         ii++;
         }
-         // Setting ins1 here stops Update from starting more copies of this coroutine.
-         ins1=true;
          yield return new WaitForSeconds(3f);
          int uu=0;
          // Five blinks of 1.5 s on and 0.4 s off, about 9.5 s in all.
@@ -191,8 +192,6 @@ IEnumerator movingi2(GameObject instr, int yy)
            yield return new WaitForSeconds(0.051f); 
         ii++;
         }
-     // Cleared right after the rise, so Update stops starting movingi2 copies.
-     ins2=false;
      yield return new WaitForSeconds(2f); 
      budi.gameObject.SetActive(true);
      yield return new WaitForSeconds(8f); 
@@ -208,8 +207,7 @@ IEnumerator movingi3()
         answ.gameObject.SetActive(true);
       panel.gameObject.SetActive(true);
       
-      // The allready flags let only the first of the overlapping copies play sounds and set the
-      // first text.
+      // The allready flags play each sound, set the first text and start the second spin once.
       if(allready1==false)
       {
       panel.audio.Play ();
@@ -240,7 +238,7 @@ IEnumerator movingi3()
       panel.audio.Play ();
       allready2=true;
       }
-      // Only one extra spin is started, even though many copies of this coroutine run.
+      // A second spin for the second text.
       if(allready3==false)
       {
        StartCoroutine(turn());
@@ -250,7 +248,6 @@ IEnumerator movingi3()
      panel.gameObject.SetActive(false);
      instr3.GetComponent<UnityEngine.UI.Text>().lineSpacing=0.8f;
         instr3.GetComponent<UnityEngine.UI.Text>().fontSize=16;
-     startto3=false;
      currtiming=0;
      startto4=true;
       yield return new WaitForSeconds(0f); 
@@ -281,7 +278,6 @@ IEnumerator turn()
            yield return new WaitForSeconds(0.051f); 
        ii++;
         }
-     startto4=false;
       delen.gameObject.SetActive(true);
      yield return new WaitForSeconds(6f); 
      instr4.GetComponent<UnityEngine.UI.Text>().lineSpacing=0.8f;
@@ -302,7 +298,6 @@ IEnumerator turn()
            yield return new WaitForSeconds(0.051f); 
        ii++;
         }
-     startto5=false;
       questionm.gameObject.SetActive(true);
      yield return new WaitForSeconds(6f); 
      instr5.GetComponent<UnityEngine.UI.Text>().lineSpacing=0.8f;
