@@ -140,7 +140,7 @@ public class mains : MonoBehaviour
     //структуры для описания функционала блоков
     public class raund
     {
-        public int result;
+        public double result;
         public string viraj;
         public bool ready;
     }
@@ -1142,10 +1142,8 @@ public class mains : MonoBehaviour
 						gena.viraj = num1 + " * " + num2;
 						break;
 					case 4:
-						// Integer division truncates, so the stored result can differ from the
-						// shown expression: "7 : 2" gives 3, and a target of 3 then makes it count
-						// as neither greater nor less.
-						gena.result = num1 / num2;
+						// Divided as fractions, so "7 : 2" is 3.5, the value that is shown.
+						gena.result = (double)num1 / num2;
 						gena.viraj = num1 + " : " + num2;
 						break;
 				}
@@ -1183,17 +1181,17 @@ public class mains : MonoBehaviour
 						gena.viraj = num1 + " * " + num2 + " * " + num3;
 						break;
 					case 2:
-						// Evaluated left to right in integers, so "7 * 3 : 2" is 21 / 2 = 10,
-						// while "7 : 2 * 3" below is 3 * 3 = 9.
-						gena.result = num1 * num2 / num3;
+						// Evaluated left to right as fractions, so "7 * 3 : 2" and "7 : 2 * 3"
+						// below are both 10.5.
+						gena.result = (double)num1 * num2 / num3;
 						gena.viraj = num1 + " * " + num2 + " : " + num3;
 						break;
 					case 3:
-						gena.result = num1 / num2 * num3;
+						gena.result = (double)num1 / num2 * num3;
 						gena.viraj = num1 + " : " + num2 + " * " + num3;
 						break;
 					case 4:
-						gena.result = num1 / num2 / num3;
+						gena.result = (double)num1 / num2 / num3;
 						gena.viraj = num1 + " : " + num2 + " : " + num3;
 						break;
 				}
@@ -1223,19 +1221,19 @@ public class mains : MonoBehaviour
 						gena.viraj = num1 + " * " + num2 + " - " + num3;
 						break;
 					case 5:
-						gena.result = num1 + num2 / num3;
+						gena.result = num1 + (double)num2 / num3;
 						gena.viraj = num1 + " + " + num2 + " : " + num3;
 						break;
 					case 6:
-						gena.result = num1 / num2 + num3;
+						gena.result = (double)num1 / num2 + num3;
 						gena.viraj = num1 + " : " + num2 + " + " + num3;
 						break;
 					case 7:
-						gena.result = num1 - num2 / num3;
+						gena.result = num1 - (double)num2 / num3;
 						gena.viraj = num1 + " - " + num2 + " : " + num3;
 						break;
 					case 8:
-						gena.result = num1 / num2 - num3;
+						gena.result = (double)num1 / num2 - num3;
 						gena.viraj = num1 + " : " + num2 + " - " + num3;
 						break;
 				}
@@ -1246,14 +1244,13 @@ public class mains : MonoBehaviour
 				switch (vib1)
 				{
 					case 1:
-						// Both fractions are truncated separately, so "3/4 + 5/6" scores 0 + 0 =
-						// 0, and any fraction below one contributes nothing to the result that is
-						// compared.
-						gena.result = num1 / num2 + num3 / num4;
+						// Taken over the common denominator, so "3/4 + 5/6" is 19/12, and a sum
+						// that is whole, such as "1/3 + 2/3", compares equal to its number.
+						gena.result = (double)(num1 * num4 + num3 * num2) / (num2 * num4);
 						gena.viraj = num1 + "/" + num2 + " + " + num3 + "/" + num4;
 						break;
 					case 2:
-						gena.result = num1 / num2 - num3 / num4;
+						gena.result = (double)(num1 * num4 - num3 * num2) / (num2 * num4);
 						gena.viraj = num1 + "/" + num2 + " - " + num3 + "/" + num4;
 						break;
 				}

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -97,6 +99,23 @@ public class Level1Tests
     Assert.Equal(1.5f, PlayerPrefs.GetFloat("holong1"));
     Assert.NotSame(game, Play.Script<mains>());
     Assert.Equal(1.5f, init.howlongtoshowped);
+  }
+
+  [Fact]
+  public void EachExpressionIsJudgedByTheValueItShows()
+  {
+    StartLevel(60);
+    var generate = typeof(mains).GetMethod("GenPedZad", BindingFlags.Instance | BindingFlags.NonPublic);
+    for (var kind = 1; kind <= 5; kind++)
+      for (var i = 0; i < 20000; i++)
+      {
+        var shown = (mains.raund)generate.Invoke(game, new object[] { kind });
+        var value = Convert.ToDouble(new DataTable().Compute(shown.viraj.Replace(':', '/'), null));
+        Assert.Equal(value, shown.result, 9);
+        // A whole value is compared with the target exactly.
+        if (Math.Abs(value - Math.Round(value)) < 1e-9)
+          Assert.Equal(Math.Round(value), shown.result);
+      }
   }
 
   [Fact]
