@@ -475,12 +475,12 @@ public class lvl2script : MonoBehaviour {
 					}
 					// Saves a display time 0.5 s shorter and reloads the level. For example, 3.0
 					// becomes 2.5, which Start reads back. Each harder retry subtracts another
-					// 0.5.
+					// 0.5, down to 0.5 s.
 					if(hit1.collider==winpanelagainhard.collider){
 						
 						buttoncliclsound.audio.Play();
 						
-						PlayerPrefs.SetFloat("holong2",init.howlongtoshowped2-0.5f);
+						PlayerPrefs.SetFloat("holong2",Mathf.Max(0.5f,init.howlongtoshowped2-0.5f));
 						
 						
 						

@@ -378,8 +378,8 @@ public class mains : MonoBehaviour
             if (hit1.collider == winpanelagainhard.collider)
             {
                 buttoncliclsound.audio.Play();
-                //уменьшить время показа для следующей игры
-                PlayerPrefs.SetFloat("holong1", init.howlongtoshowped - 0.5f);
+                //уменьшить время показа для следующей игры, не меньше 0.5 с
+                PlayerPrefs.SetFloat("holong1", Mathf.Max(0.5f, init.howlongtoshowped - 0.5f));
                 Application.LoadLevel("level 1");
             }
             if (hit1.collider == soundsign.collider)

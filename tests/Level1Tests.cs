@@ -83,22 +83,25 @@ public class Level1Tests
   }
 
   [Fact]
-  public void FiveRoundsWinAndTheHarderRetrySavesAShorterDisplayTime()
+  public void FiveRoundsWinAndEachHarderRetrySavesAShorterDisplayTimeDownToHalfASecond()
   {
     StartLevel(1);
-    for (var round = 1; round <= 5; round++)
+    foreach (var shorter in new[] { 1.5f, 1f, 0.5f, 0.5f })
     {
-      Play.StartRound();
-      Assert.Equal("РАУНД " + round, Play.Text("ochkipan"));
-      Play.Until(() => Play.Text("ochkipan") == "" || game.gamewin, 2);
-    }
-    Assert.True(game.gamewin);
-    Play.Until(() => game.cameraM.transform.position.y > 12, 3);
+      for (var round = 1; round <= 5; round++)
+      {
+        Play.StartRound();
+        Assert.Equal("РАУНД " + round, Play.Text("ochkipan"));
+        Play.Until(() => Play.Text("ochkipan") == "" || game.gamewin, 2);
+      }
+      Assert.True(game.gamewin);
+      Play.Until(() => game.cameraM.transform.position.y > 12, 3);
 
-    Play.Do("click winpanelagainhard");
-    Assert.Equal(1.5f, PlayerPrefs.GetFloat("holong1"));
-    Assert.NotSame(game, Play.Script<mains>());
-    Assert.Equal(1.5f, init.howlongtoshowped);
+      Play.Do("click winpanelagainhard");
+      Assert.Equal(shorter, PlayerPrefs.GetFloat("holong1"));
+      Assert.NotSame(game, game = Play.Script<mains>());
+      Assert.Equal(shorter, init.howlongtoshowped);
+    }
   }
 
   [Fact]

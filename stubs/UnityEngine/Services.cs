@@ -23,6 +23,11 @@ namespace UnityEngine
         public static float deltaTime => 0.02f;
     }
 
+    public static class Mathf
+    {
+        public static float Max(float a, float b) => Math.Max(a, b);
+    }
+
     public static class Input
     {
         internal static bool leftButtonDown;
