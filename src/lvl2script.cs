@@ -146,6 +146,8 @@ public class lvl2script : MonoBehaviour {
 		public bool isbusy;
 		public float waitforrotation;
 		public float timeforshowped;
+		// The turn started for this spin, so that the spin's end can stop it.
+		public IEnumerator turning;
 		
 		public GameObject boxped;
 		public GameObject textped;
@@ -289,8 +291,7 @@ public class lvl2script : MonoBehaviour {
 	
 	/// <summary>
 	/// Spins the object 36 times by 20 degrees, one step per frame, for 720 degrees in total.
-	/// spawnpedestal2 starts a new copy every frame during the 0.6 s spin phase, so several copies
-	/// can run at once.
+	/// spawnpedestal2 starts one copy when a spin phase begins and stops it when the phase ends.
 	/// </summary>
 	IEnumerator turn(GameObject ggg){
 		for(double ii=0;ii<36;ii++){
@@ -787,7 +788,11 @@ public class lvl2script : MonoBehaviour {
 			// are discarded by clearing istouched.
 			if(pedest.waitforrotation<0.6f){
 				
-				StartCoroutine(turn(pedest.boxped));
+				// One turn a spin, started on its first frame.
+				if(pedest.waitforrotation==0){
+					pedest.turning=turn(pedest.boxped);
+					StartCoroutine(pedest.turning);
+				}
 				pedest.waitforrotation+=Time.deltaTime;
 				pedest.istouched=false;
 				if(audsor.audio.isPlaying==false){
@@ -796,7 +801,7 @@ public class lvl2script : MonoBehaviour {
 				
 			}else if(pedest.waitforrotation>=0.6f){
 				
-				StopCoroutine(turn(pedest.boxped));
+				StopCoroutine(pedest.turning);
 				
 				pedest.panindicator.transform.localScale=new Vector3(0.4f,1.2464f,0.2f);
 				pedest.answer_light.intensity=0.0f;

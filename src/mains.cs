@@ -151,6 +151,8 @@ public class mains : MonoBehaviour
         public bool isbusy;
         public float waitforrotation;
         public float timeforshowped;
+        //поворот, запущенный на эту закрутку
+        public IEnumerator turning;
         //генерация порций раунда
         public raund pedal_state = new raund();
         public GameObject boxped;
@@ -648,7 +650,12 @@ public class mains : MonoBehaviour
         //сброс информации с педестала
         if (!pedest.isbusy && pedest.waitforrotation < 0.6f)
         {
-            StartCoroutine(turn(pedest.boxped));
+            //один поворот на закрутку
+            if (pedest.waitforrotation == 0.0f)
+            {
+                pedest.turning = turn(pedest.boxped);
+                StartCoroutine(pedest.turning);
+            }
             pedest.waitforrotation = pedest.waitforrotation + Time.deltaTime;
             pedest.istouched = false;
             //пеленг на закрутку пьедестала
@@ -660,7 +667,7 @@ public class mains : MonoBehaviour
         else if (!pedest.isbusy && pedest.waitforrotation >= 0.6f)
         {
             //вернуть в первоначальный режим пьедестал и поствоить на экран пьедестала информацию
-            StopCoroutine(turn(pedest.boxped));
+            StopCoroutine(pedest.turning);
             pedest.panindicator.transform.localScale = new Vector3(0.4f, 1.2464f, 0.2f);
             pedest.answer_light.intensity = 0.0f;
             pedest.answer_light.color = Color.white;
