@@ -927,7 +927,7 @@ public class lvl2script : MonoBehaviour {
 		if(posit.x>1 && posit.y<-1){
 			otveti.transform.Translate(0.8f,2.5f,2);
 		}
-		ixi=0;
+		int ixi=0;
 		while(ixi<160){
 			otveti.transform.Translate(0,1*Time.deltaTime/7f,0);
 			yield return new WaitForSeconds(0.015f);
@@ -959,7 +959,7 @@ public class lvl2script : MonoBehaviour {
 			otveti.transform.Translate(0.8f,2.5f,2f);
 		}
 		
-		ixi=0;
+		int ixi=0;
 		while(ixi<160){
 			otveti.transform.Translate(0,1*Time.deltaTime/7f,0);
 			yield return new WaitForSeconds(0.015f);
@@ -991,7 +991,7 @@ public class lvl2script : MonoBehaviour {
 		if(posit.x>1 && posit.y<-1){
 			vernoe.transform.Translate(0.5f,2.5f,1f);
 		}
-		ixi=0;
+		int ixi=0;
 		while(ixi<160){
 			vernoe.transform.Translate(0,1*Time.deltaTime/7f,0);
 			yield return new WaitForSeconds(0.02f);

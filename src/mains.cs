@@ -818,9 +818,9 @@ public class mains : MonoBehaviour
 			otveti.transform.Translate(0.8f, 2.5f, 2);
 		}
 
-		// ixi is a shared field, so overlapping popups and the countdown reset each other's
-		// counter and can cut animations short.
-		ixi = 0;
+		// Each popup counts its own steps, so overlapping popups and the countdown don't cut
+		// each other short.
+		var ixi = 0;
 		while (ixi < 160)
 		{
 			// Rises a little each step for 160 steps at about 0.015 s apiece, roughly 2.4 s before
@@ -856,7 +856,7 @@ public class mains : MonoBehaviour
 			otveti.transform.Translate(0.8f, 2.5f, 2);
 		}
 
-		ixi = 0;
+		var ixi = 0;
 		while (ixi < 160)
 		{
 			otveti.transform.Translate(0, 1 * Time.deltaTime / 7, 0);
@@ -872,7 +872,7 @@ public class mains : MonoBehaviour
 		var otveti = Instantiate(propushtext, posit, new Quaternion(0, 0, 0, 0)) as GameObject;
 		otveti.transform.Rotate(0, 180, 25);
 		otveti.transform.Translate(-1, 1, 2);
-		ixi = 0;
+		var ixi = 0;
 		while (ixi < 160)
 		{
 			otveti.transform.Translate(0, 1 * Time.deltaTime, -0.2f * Time.deltaTime);
