@@ -729,6 +729,11 @@ public class lvl2script : MonoBehaviour {
 									resetpedestal2( pedestal2);
 									resetpedestal2( pedestal3);
 									resetpedestal2( pedestal4);
+									// Each pedestal waits its own random delay again.
+									isstarted1=false;
+									isstarted2=false;
+									isstarted3=false;
+									isstarted4=false;
 									// go1, go2 and go3 latch the camera moves. They are cleared so
 									// the menu slide can run again before the next round.
 									go1=false;

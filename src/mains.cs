@@ -610,6 +610,11 @@ public class mains : MonoBehaviour
 								resetpedestal(pedestal2);
 								resetpedestal(pedestal3);
 								resetpedestal(pedestal4);
+								//снова разнести запуск пьедесталов
+								isstarted1 = false;
+								isstarted2 = false;
+								isstarted3 = false;
+								isstarted4 = false;
 								//перезарядить условие для кнопок
 								go1 = false;
 								go2 = false;
