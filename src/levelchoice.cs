@@ -52,7 +52,7 @@ public class levelchoice : MonoBehaviour
     // 100 units.
     if (!Physics.Raycast(this.ray1, out this.hit1, 100f) || !Input.GetMouseButtonDown(0))
       return;
-    if ((UnityEngine.Object) this.hit1.collider == (UnityEngine.Object) this.lvl1eshe.collider)
+    if (this.hit1.collider == this.lvl1eshe.collider)
     {
       this.audio.Play();
       // Marking the introduction as seen here means the next plain click on level 1 skips straight
@@ -65,7 +65,7 @@ public class levelchoice : MonoBehaviour
       init.vtoroyobyasnen = false;
       Application.LoadLevel("level 1 descr");
     }
-    if ((UnityEngine.Object) this.hit1.collider == (UnityEngine.Object) this.lvl2eshe.collider)
+    if (this.hit1.collider == this.lvl2eshe.collider)
     {
       this.audio.Play();
       PlayerPrefs.SetInt("level2obuch", 1);
@@ -74,7 +74,7 @@ public class levelchoice : MonoBehaviour
       init.vtoroyobyasnen = true;
       Application.LoadLevel("level 2 descr");
     }
-    if ((UnityEngine.Object) this.hit1.collider == (UnityEngine.Object) this.nazad.collider)
+    if (this.hit1.collider == this.nazad.collider)
     {
       this.audio.Play();
       this.loading.gameObject.SetActive(true);
@@ -82,7 +82,7 @@ public class levelchoice : MonoBehaviour
     }
     // The seen check and the flag write happen in the same click, so the else branch cannot also
     // fire on the first visit.
-    if ((UnityEngine.Object) this.hit1.collider == (UnityEngine.Object) this.level1.collider && PlayerPrefs.GetInt("level1obuch") == 0)
+    if (this.hit1.collider == this.level1.collider && PlayerPrefs.GetInt("level1obuch") == 0)
     {
       this.audio.Play();
       PlayerPrefs.SetInt("level1obuch", 1);
@@ -91,7 +91,7 @@ public class levelchoice : MonoBehaviour
       init.vtoroyobyasnen = false;
       Application.LoadLevel("level 1 descr");
     }
-    else if ((UnityEngine.Object) this.hit1.collider == (UnityEngine.Object) this.level1.collider && PlayerPrefs.GetInt("level1obuch") == 1)
+    else if (this.hit1.collider == this.level1.collider && PlayerPrefs.GetInt("level1obuch") == 1)
     {
       this.audio.Play();
       this.loading.gameObject.SetActive(true);
@@ -99,7 +99,7 @@ public class levelchoice : MonoBehaviour
       init.vtoroyobyasnen = false;
       Application.LoadLevel("level 1");
     }
-    if ((UnityEngine.Object) this.hit1.collider == (UnityEngine.Object) this.level2.collider && PlayerPrefs.GetInt("level2obuch") == 0)
+    if (this.hit1.collider == this.level2.collider && PlayerPrefs.GetInt("level2obuch") == 0)
     {
       this.audio.Play();
       PlayerPrefs.SetInt("level2obuch", 1);
