@@ -108,11 +108,8 @@ public class levelchoice : MonoBehaviour
       init.vtoroyobyasnen = true;
       Application.LoadLevel("level 2 descr");
     }
-    else
+    else if (this.hit1.collider == this.level2.collider && PlayerPrefs.GetInt("level2obuch") == 1)
     {
-      // Returning here ends the method, so any checks added below this block would be skipped.
-      if (!((UnityEngine.Object) this.hit1.collider == (UnityEngine.Object) this.level2.collider) || PlayerPrefs.GetInt("level2obuch") != 1)
-        return;
       this.audio.Play();
       this.loading.gameObject.SetActive(true);
       init.perviiobyasnen = false;
