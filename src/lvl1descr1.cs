@@ -28,7 +28,7 @@ public class lvl1descr1 : MonoBehaviour
   {
     this.currtime += Time.deltaTime;
     // The panel appears after 2 seconds.
-    if ((double) this.currtime <= 2.0)
+    if (this.currtime <= 2f)
       return;
     this.instr1.gameObject.SetActive(true);
     // This runs every frame after the delay, starting a new coroutine each time.
