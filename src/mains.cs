@@ -257,7 +257,7 @@ public class mains : MonoBehaviour
         var ii = 0d;
         while (ii < 36)
         {
-            ggg.transform.RotateAround(ggg.transform.position, Vector3.up ,20 * 1);
+            ggg.transform.RotateAround(ggg.transform.position, Vector3.up ,20);
             yield return new WaitForSeconds(0.0f);
             ii++;
         }
@@ -1020,10 +1020,9 @@ public class mains : MonoBehaviour
 	private generzadanie viborzadania(int kakouraundbilyje)
 	{
 		var tempgenzad = new generzadanie();
-		var tempbolshe = 0;
 		// Int Range(1,3) yields 1 or 2, so exactly one of the two branches sets the comparison
 		// direction.
-		tempbolshe = Random.Range(1, 3);
+		var tempbolshe = Random.Range(1, 3);
 		if (tempbolshe == 1)
 		{
 			tempgenzad.bolshe = true;
