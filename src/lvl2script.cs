@@ -293,10 +293,10 @@ public class lvl2script : MonoBehaviour {
 	/// Spins the object 36 times by 20 degrees, one step per frame, for 720 degrees in total.
 	/// spawnpedestal2 starts one copy when a spin phase begins and stops it when the phase ends.
 	/// </summary>
-	IEnumerator turn(GameObject ggg){
+	IEnumerator turn(GameObject box){
 		for(double ii=0;ii<36;ii++){
 			
-			ggg.transform.RotateAround(ggg.transform.position,Vector3.up,20);
+			box.transform.RotateAround(box.transform.position,Vector3.up,20);
 			yield return new WaitForSeconds(0);
 			
 		}

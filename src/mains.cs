@@ -252,12 +252,12 @@ public class mains : MonoBehaviour
     /// Rotates 20 degrees per frame for 36 frames, 720 degrees total; WaitForSeconds(0) just waits
     /// one frame.
     /// </summary>
-    private IEnumerator turn(GameObject ggg)
+    private IEnumerator turn(GameObject box)
     {
         var ii = 0d;
         while (ii < 36)
         {
-            ggg.transform.RotateAround(ggg.transform.position, Vector3.up ,20);
+            box.transform.RotateAround(box.transform.position, Vector3.up ,20);
             yield return new WaitForSeconds(0.0f);
             ii++;
         }
