@@ -1208,48 +1208,48 @@ public class lvl2script : MonoBehaviour {
 		
 		
 		
-		generzadanie x=new generzadanie();
+		generzadanie tempgenzad=new generzadanie();
 		
 		
 			switch(kakouraundbilyje){
 				
 				case 0:
-					x.textzadan1="Найдите все слова с орфо-";
-					x.textzadan2="графическими ошибками:";
-					x.choiseforpanelsgen=1;
-					x.nackoksnisitvremya=1.2f;break;
+					tempgenzad.textzadan1="Найдите все слова с орфо-";
+					tempgenzad.textzadan2="графическими ошибками:";
+					tempgenzad.choiseforpanelsgen=1;
+					tempgenzad.nackoksnisitvremya=1.2f;break;
 				case 1:
 					
 					
 					
-					x.textzadan1="Найдите все слова с орфо-";
-					x.textzadan2="графическими ошибками:";
-					x.choiseforpanelsgen=2;
-					x.nackoksnisitvremya=1.3f;break;
+					tempgenzad.textzadan1="Найдите все слова с орфо-";
+					tempgenzad.textzadan2="графическими ошибками:";
+					tempgenzad.choiseforpanelsgen=2;
+					tempgenzad.nackoksnisitvremya=1.3f;break;
 				case 2:
 					
 					
 					
-					x.textzadan1="Найдите все слова с орфо-";
-					x.textzadan2="графическими ошибками:";
-					x.choiseforpanelsgen=3;
-					x.nackoksnisitvremya=1.4f;break;
+					tempgenzad.textzadan1="Найдите все слова с орфо-";
+					tempgenzad.textzadan2="графическими ошибками:";
+					tempgenzad.choiseforpanelsgen=3;
+					tempgenzad.nackoksnisitvremya=1.4f;break;
 				case 3:
 					
 					
 					
-					x.textzadan1="Найдите все слова с орфо-";
-					x.textzadan2="графическими ошибками:";
-					x.choiseforpanelsgen=4;
-					x.nackoksnisitvremya=1.7f;break;
+					tempgenzad.textzadan1="Найдите все слова с орфо-";
+					tempgenzad.textzadan2="графическими ошибками:";
+					tempgenzad.choiseforpanelsgen=4;
+					tempgenzad.nackoksnisitvremya=1.7f;break;
 				case 4:
 					
 					
 					
-					x.textzadan1="Найдите все слова с орфо-";
-					x.textzadan2="графическими ошибками:";
-					x.choiseforpanelsgen=5;
-					x.nackoksnisitvremya=1.8f;break;
+					tempgenzad.textzadan1="Найдите все слова с орфо-";
+					tempgenzad.textzadan2="графическими ошибками:";
+					tempgenzad.choiseforpanelsgen=5;
+					tempgenzad.nackoksnisitvremya=1.8f;break;
 					
 				
 				
@@ -1261,7 +1261,7 @@ public class lvl2script : MonoBehaviour {
 		
 		
 		
-		return x;
+		return tempgenzad;
 	}
 	
 	/// <summary>
