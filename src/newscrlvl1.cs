@@ -154,7 +154,6 @@ prikosn1.gameObject.SetActive(true);
      /// </summary>
      IEnumerator movingi1(GameObject instr, int yy)
      {
-      int ii=0;
    
      
       // If the start y is already at or above yy, the loop is skipped and the blinking starts at
@@ -163,7 +162,6 @@ prikosn1.gameObject.SetActive(true);
         {
          instr.GetComponent<RectTransform>().transform.Translate(0,1,0);
            yield return new WaitForSeconds(0.051f); 
-        ii++;
         }
          yield return new WaitForSeconds(3f);
          int uu=0;
@@ -185,12 +183,10 @@ prikosn1.gameObject.SetActive(true);
      }
 IEnumerator movingi2(GameObject instr, int yy)
      {
-      int ii=0;
       while(instr.GetComponent<RectTransform>().transform.localPosition.y<yy)
         {
          instr.GetComponent<RectTransform>().transform.Translate(0,1,0);
            yield return new WaitForSeconds(0.051f); 
-        ii++;
         }
      yield return new WaitForSeconds(2f); 
      budi.gameObject.SetActive(true);
@@ -270,13 +266,11 @@ IEnumerator turn()
 }
     IEnumerator movingi4()
      {
-      int ii=0;
       // Rises until local y reaches -62.
       while(instr4.GetComponent<RectTransform>().transform.localPosition.y<-62)
         {
          instr4.GetComponent<RectTransform>().transform.Translate(0,1,0);
            yield return new WaitForSeconds(0.051f); 
-       ii++;
         }
       delen.gameObject.SetActive(true);
      yield return new WaitForSeconds(6f); 
@@ -290,13 +284,11 @@ IEnumerator turn()
  IEnumerator movingi5()
      {
         yield return new WaitForSeconds(1f); 
-      int ii=0;
       // Rises until local y reaches -120, after an initial one second pause.
       while(instr5.GetComponent<RectTransform>().transform.localPosition.y<-120)
         {
          instr5.GetComponent<RectTransform>().transform.Translate(0,1,0);
            yield return new WaitForSeconds(0.051f); 
-       ii++;
         }
       questionm.gameObject.SetActive(true);
      yield return new WaitForSeconds(6f); 
